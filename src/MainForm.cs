@@ -607,7 +607,13 @@ namespace GoGuiTool {
                 p21.WaitForExit(); // 対戦統計プロセスが終了するのを待つ
                 string htmlfile = path + ".html";
                 if (File.Exists(htmlfile)) {
-                    Process.Start(htmlfile);
+                    if (isWindows) {
+                        Process.Start(htmlfile);
+                    }
+                    else {
+                        // Mono cannot shell-open a file that is not executable, so xdg-open opens it
+                        Process.Start(new ProcessStartInfo("xdg-open", "\"" + htmlfile + "\"") { UseShellExecute = false });
+                    }
                 }
             }
             
