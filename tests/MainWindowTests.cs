@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -67,6 +68,7 @@ namespace GoGuiTool.Tests {
 			Assert.True(File.Exists(PrefPath));
 
 			MainForm next = Open();
+			Assert.Matches(@"^GoGuiTool \d+\.\d+\.\d+$", next.Text);
 			AppPref pref = Get<AppPref>(next, "appPref");
 			Assert.Equal(new[] { "A", "B" }, pref.EngineList.Select(e => e.Name));
 			Assert.Equal("/bin/b", Get<EngineControl>(next, "engineControl").GetWhitePath());
@@ -110,6 +112,24 @@ namespace GoGuiTool.Tests {
 		}
 
 		[Fact]
+		public void NewSaveFolderRestartsTheSerialNumber() {
+			MainForm form = Open();
+			RegisterEngines(form, NewEngine("A", "/bin/a"));
+			AppPref pref = Get<AppPref>(form, "appPref");
+			pref.AutoName = true;
+			pref.AutoSerialNumber = true;
+			Call(form, "SetSaveName", 3);
+			using (new Dialogs(dialog => {
+				Get<FolderBrowserDialog>(form, "folderBrowserDialog").SelectedPath = TempDir;
+				dialog.DialogResult = DialogResult.OK;
+			})) {
+				Click(form, "savePathButton");
+			}
+			Assert.Equal(TempDir, Get<TextBox>(form, "savePathTextBox").Text);
+			Assert.Equal("A vs A 01", Get<TextBox>(form, "saveNameTextBox").Text);
+		}
+
+		[Fact]
 		public void SaveNameDialogRefusesEmptyAndForbiddenNames() {
 			AppPref pref = new AppPref();
 			using (SaveNameForm dialog = new SaveNameForm(pref))
@@ -130,7 +150,16 @@ namespace GoGuiTool.Tests {
 		public void PreferencesDialogStoresTheChoices() {
 			MainForm form = Open();
 			RegisterEngines(form, NewEngine("A", "/bin/a"), NewEngine("B", "/bin/b"));
-			using (new Dialogs(dialog => {
+			Action<Form> chooseGoGui(string folder) => chooser => {
+				Get<FolderBrowserDialog>(Application.OpenForms.OfType<PrefForm>().Single(), "folderBrowserDialog").SelectedPath = folder;
+				chooser.DialogResult = DialogResult.OK;
+			};
+			Dialogs dialogs = null;
+			using (dialogs = new Dialogs(dialog => {
+				// a folder without lib/gogui.jar and lib/gogui-twogtp.jar is refused, the stand-in is taken
+				Click(dialog, "goguiPathButton");
+				Assert.Equal(new[] { Properties.Resources.InvalidGoGuiLocation }, dialogs.Messages);
+				Click(dialog, "goguiPathButton");
 				Get<TextBox>(dialog, "evenKomiTextBox").Text = "7.2";
 				Get<TextBox>(dialog, "handicapKomiTextBox").Text = "-3";
 				Get<CheckBox>(dialog, "refereeCheckBox").Checked = true;
@@ -139,10 +168,11 @@ namespace GoGuiTool.Tests {
 				Get<CheckBox>(dialog, "showStderrCheckBox").Checked = true;
 				Get<NumericUpDown>(dialog, "portUpDown").Value = 41000;
 				Click(dialog, "okButton");
-			})) {
+			}, chooseGoGui(TempDir), chooseGoGui(StubGoGui))) {
 				Click(form, "prefButton");
 			}
 			AppPref pref = Get<AppPref>(form, "appPref");
+			Assert.Equal(StubGoGui, pref.GoGuiPath);
 			Assert.Equal(7.5, pref.EvenKomi);
 			Assert.Equal(-3, pref.HandicapKomi);
 			Assert.True(pref.UseReferee);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -19,10 +20,12 @@ namespace GoGuiTool.Tests {
 		private readonly Queue<Action<Form>> pending;
 		private readonly HashSet<Form> seen = new HashSet<Form>();
 		private readonly Timer timer = new Timer { Interval = 50 };
+		private ExceptionDispatchInfo failure; // a handler's failed assertion, thrown again on Dispose
 
 		public Dialogs(params Action<Form>[] handlers) {
 			pending = new Queue<Action<Form>>(handlers);
 			timer.Tick += (s, e) => {
+				seen.RemoveWhere(form => !form.Visible); // a common dialog shows the same form each time
 				foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) {
 					if (!form.Modal || !seen.Add(form)) continue;
 					FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -31,7 +34,17 @@ namespace GoGuiTool.Tests {
 						form.DialogResult = Answer;
 					}
 					else {
-						pending.Dequeue()(form);
+						// run after this tick, so that a dialog the handler opens is answered too
+						Action<Form> handler = pending.Dequeue();
+						form.BeginInvoke(new Action(() => {
+							try {
+								handler(form);
+							}
+							catch (Exception ex) {
+								failure = failure ?? ExceptionDispatchInfo.Capture(ex);
+								form.Close();
+							}
+						}));
 					}
 				}
 			};
@@ -40,6 +53,7 @@ namespace GoGuiTool.Tests {
 
 		public void Dispose() {
 			timer.Dispose();
+			failure?.Throw();
 		}
 	}
 
