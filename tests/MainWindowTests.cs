@@ -181,9 +181,10 @@ namespace GoGuiTool.Tests {
 			Assert.True(pref.ShowStdErr);
 			Assert.Equal(41000, pref.PortNumber);
 
-			// the main window's komi follows the handicap from the new defaults
+			// the main window's komi and colour swap follow the handicap, komi from the new defaults
 			Get<ComboBox>(form, "handicapComboBox").SelectedIndex = 2;
 			Assert.Equal("-3", Get<TextBox>(form, "komiTextBox").Text);
+			Assert.False(Get<CheckBox>(form, "alternateCheckBox").Enabled);
 		}
 
 		[Fact]
