@@ -48,8 +48,8 @@ namespace GoGuiTool
                 }
                 else
                 {
-                    // 作業用ディレクトリまでの実行コマンドを追加する
-                    result = "cd \"" + engine.WorkDir + "\"" + System.Environment.NewLine;
+                    // 作業用ディレクトリまでの実行コマンドを追加する（cmdでは別ドライブへも移れるよう /d を付ける）
+                    result = (OSUtil.IsWindows() ? "cd /d \"" : "cd \"") + engine.WorkDir + "\"" + System.Environment.NewLine;
                 }
             }
             // 続いてエンジンプログラムのパスを記録する

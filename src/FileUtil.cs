@@ -30,7 +30,7 @@ namespace GoGuiTool
             {
                 File.WriteAllText(path, command);
                 // Outside Windows the script must be marked executable before it can be launched.
-                Process.Start(new ProcessStartInfo("/bin/chmod", "a+x " + path) { UseShellExecute = false, CreateNoWindow = true });
+                Process.Start(new ProcessStartInfo("/bin/chmod", "a+x \"" + path + "\"") { UseShellExecute = false, CreateNoWindow = true }).WaitForExit();
             }
             return path;
         }

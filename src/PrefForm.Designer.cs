@@ -228,7 +228,7 @@ namespace GoGuiTool
             // 
             this.portUpDown.Location = new System.Drawing.Point(69, 18);
             this.portUpDown.Maximum = new decimal(new int[] {
-            100000,
+            65535,
             0,
             0,
             0});

@@ -85,14 +85,11 @@ namespace GoGuiTool
 
         private void okButton_Click(object sender, System.EventArgs e)
         {
-            // GoGuiのパスの入力情報を記憶
-            appPref.GoGuiPath = goguiPathTextBox.Text;
-
             // デフォルトのコミ情報の入力情報を記憶(とその前に正当性の確認)
             double evenKomi;
             bool result1 = double.TryParse(evenKomiTextBox.Text, out evenKomi);
-            // A komi value that does not parse stops the save and keeps the dialog open; anything
-            // stored before this point, such as GoGuiPath, is already written.
+            // A komi value that does not parse stops the save and keeps the dialog open; no input
+            // has been stored yet, so a later cancel leaves the settings as they were.
             if (!result1)
             {
                 MessageBox.Show(Properties.Resources.InvalidKomi, Properties.Resources.Stop, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -105,6 +102,9 @@ namespace GoGuiTool
                 MessageBox.Show(Properties.Resources.InvalidKomi, Properties.Resources.Stop, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
+
+            // GoGuiのパスの入力情報を記憶
+            appPref.GoGuiPath = goguiPathTextBox.Text;
 
             appPref.EvenKomi = MathUtil.NormalizedKomi(evenKomi);
             appPref.HandicapKomi = MathUtil.NormalizedKomi(handicapKomi);
