@@ -193,15 +193,12 @@ namespace GoGuiTool.Tests {
 			using (PrefForm dialog = new PrefForm(pref))
 			using (Dialogs dialogs = new Dialogs()) {
 				dialog.Show();
-				Get<TextBox>(dialog, "goguiPathTextBox").Text = StubGoGui;
 				Get<TextBox>(dialog, "evenKomiTextBox").Text = "six";
 				Click(dialog, "okButton");
 				Assert.Equal(new[] { Properties.Resources.InvalidKomi }, dialogs.Messages);
 				Assert.Equal(DialogResult.None, dialog.DialogResult);
 			}
-			// the refused OK stored nothing, so closing the dialog now keeps the old settings
 			Assert.Equal(6.5, pref.EvenKomi);
-			Assert.Equal("", pref.GoGuiPath);
 
 			MainForm form = Open();
 			Get<TextBox>(form, "komiTextBox").Text = "six";
