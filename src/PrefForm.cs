@@ -59,9 +59,9 @@ namespace GoGuiTool
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
                 // "gogui.jar"存在チェック
-                string libtPath = Path.Combine(folderBrowserDialog.SelectedPath, "lib");
-                string goguiPath = Path.Combine(libtPath, "gogui.jar");
-                string twogtpPath = Path.Combine(libtPath, "gogui-twogtp.jar");
+                string libPath = Path.Combine(folderBrowserDialog.SelectedPath, "lib");
+                string goguiPath = Path.Combine(libPath, "gogui.jar");
+                string twogtpPath = Path.Combine(libPath, "gogui-twogtp.jar");
 
                 // A folder is accepted only if lib holds both gogui.jar and gogui-twogtp.jar;
                 // otherwise the previous path is kept.
@@ -87,17 +87,15 @@ namespace GoGuiTool
         {
             // デフォルトのコミ情報の入力情報を記憶(とその前に正当性の確認)
             double evenKomi;
-            bool result1 = double.TryParse(evenKomiTextBox.Text, out evenKomi);
             // A komi value that does not parse stops the save and keeps the dialog open; no input
             // has been stored yet, so a later cancel leaves the settings as they were.
-            if (!result1)
+            if (!double.TryParse(evenKomiTextBox.Text, out evenKomi))
             {
                 MessageBox.Show(Properties.Resources.InvalidKomi, Properties.Resources.Stop, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             double handicapKomi;
-            bool result2 = double.TryParse(handicapKomiTextBox.Text, out handicapKomi);
-            if (!result2)
+            if (!double.TryParse(handicapKomiTextBox.Text, out handicapKomi))
             {
                 MessageBox.Show(Properties.Resources.InvalidKomi, Properties.Resources.Stop, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;

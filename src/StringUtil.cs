@@ -11,11 +11,11 @@ namespace GoGuiTool
         /// </summary>
         public static string CanUseForFileName(string str)
         {
-            char[] ivalueChars = Path.GetInvalidFileNameChars();
+            char[] invalidChars = Path.GetInvalidFileNameChars();
             for (int i = 0; i < str.Length; i++)
             {
                 string c = str.Substring(i, 1);
-                foreach (char iv in ivalueChars)
+                foreach (char iv in invalidChars)
                 {
                     if (iv.ToString().Equals(c))
                     {
