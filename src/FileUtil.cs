@@ -64,18 +64,18 @@ namespace GoGuiTool
             // num is updated only once a free number is found, so the caller continues counting
             // from there; e.g. with " 01" and " 02" taken and num 1, the name ends in " 03" and
             // num becomes 3.
-            int num2 = num;
+            int tryNum = num;
             while (true)
             {
-                string tmpName = name + string.Format(" {0:D2}", num2);
+                string tmpName = name + string.Format(" {0:D2}", tryNum);
                 if (!File.Exists(Path.Combine(savePath, tmpName) + "-0.sgf"))
                 {
                     // ファイル名が重複しなくなるまで連番を増やしていく。名前を確定出来たら命名する
                     autoname = tmpName;
-                    num = num2;
+                    num = tryNum;
                     break;
                 }
-                num2++;
+                tryNum++;
             }
             return autoname;
         }

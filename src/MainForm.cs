@@ -371,12 +371,12 @@ namespace GoGuiTool {
             
             ProcessStartInfo psiServer = MakeProcessStartInfo(jarDir);
             psiServer.Arguments = header + string.Format("{0} -port {1} {2}", jarServer, appPref.PortNumber, serverCmd);
-            Process p1 = Process.Start(psiServer);
+            Process serverProcess = Process.Start(psiServer);
             
             DateTime start = DateTime.Now;
             // This blocks the UI thread until the server exits, so the form does not respond
             // during a server session.
-            p1.WaitForExit();
+            serverProcess.WaitForExit();
             DateTime finish = DateTime.Now;
             
             FileUtil.DeleteCommandFile(serverCmd);
@@ -384,7 +384,7 @@ namespace GoGuiTool {
             
             // A server process that returns in under two seconds is taken as a failed start rather
             // than a finished session, so the user is warned.
-            if ((int)(finish - start).TotalSeconds < 2) {
+            if ((finish - start).TotalSeconds < 2) {
                 MessageBox.Show(Properties.Resources.ServerFailed, Properties.Resources.Confirm, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -586,11 +586,11 @@ namespace GoGuiTool {
             // black and white entries are paths to command files rather than raw engine commands,
             // which keeps the engines' own arguments out of this quoting.
             psiGoGui.Arguments = header + string.Format("{0} {1} -program \"{2} {3} -black \\\"{4}\\\" -white \\\"{5}\\\"\"", jarGogui, xOption, execTwoGTP, twoGTPOption, blackFile, whiteFile);
-            Process p2 = Process.Start(psiGoGui);
+            Process gameProcess = Process.Start(psiGoGui);
             
             // This also blocks the UI thread for the whole series of games. The temporary command
             // files, referee file and openings folder are deleted only after it returns.
-            p2.WaitForExit(); // 対局プロセスが終了するのを待つ
+            gameProcess.WaitForExit(); // 対局プロセスが終了するのを待つ
             
             FileUtil.DeleteCommandFile(blackFile);
             FileUtil.DeleteCommandFile(whiteFile);
@@ -603,8 +603,8 @@ namespace GoGuiTool {
             string datfile = path + ".dat";
             if (File.Exists(datfile)) {
                 psiGoGui.Arguments = header + string.Format("{0} -analyze \"{1}\" -force", jarTwoGTP, datfile);
-                Process p21 = Process.Start(psiGoGui);
-                p21.WaitForExit(); // 対戦統計プロセスが終了するのを待つ
+                Process analyzeProcess = Process.Start(psiGoGui);
+                analyzeProcess.WaitForExit(); // 対戦統計プロセスが終了するのを待つ
                 string htmlfile = path + ".html";
                 if (File.Exists(htmlfile)) {
                     if (isWindows) {
