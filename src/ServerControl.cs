@@ -34,8 +34,8 @@ namespace GoGuiTool {
 					// Only IPv4 addresses are listed.
 					if (ip.AddressFamily == AddressFamily.InterNetwork) {
 						string[] nums = ip.ToString().Split('.');
-						if ((nums.Length == 4) && int.TryParse(nums[0], out var num1) && int.TryParse(nums[1], out var num2) &&
-							int.TryParse(nums[2], out var num3) && int.TryParse(nums[3], out var num4)) {
+						if ((nums.Length == 4) && int.TryParse(nums[0], out _) && int.TryParse(nums[1], out _) &&
+							int.TryParse(nums[2], out _) && int.TryParse(nums[3], out _)) {
 							strIPs.Add(ip.ToString());
 						}
 					}
